@@ -11,7 +11,7 @@ public class hidemap : MonoBehaviour {
 	bool mapstate = false;
 	// Use this for initialization
 	void Start () {
-	
+		StartCoroutine(hideminimap());
 	}
 	
 	// Update is called once per frame
